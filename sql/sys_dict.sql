@@ -1,0 +1,10 @@
+CREATE TABLE IF NOT EXISTS sys_dict (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  typecode VARCHAR(50) NOT NULL,
+  code VARCHAR(50) NOT NULL,
+  name VARCHAR(100) NOT NULL,
+  note VARCHAR(200),
+  pycode VARCHAR(50),
+  orderno INT,
+  stopuse CHAR(1)
+) DEFAULT CHARSET = utf8mb4;
