@@ -49,8 +49,9 @@ namespace TelreTor
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            // Throws if no row is focused, for example on an empty list, because the cell value is
-            // null.
+            // Does nothing if no row is focused, for example on an empty list.
+            if (framegrid1.gridview.FocusedRowHandle < 0)
+                return;
             code = framegrid1.gridview.GetFocusedRowCellValue("code").ToString();
             name = framegrid1.gridview.GetFocusedRowCellValue("name").ToString();
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -59,11 +60,12 @@ namespace TelreTor
         }
 
         /// <summary>
-        /// Fires on any double-click in the view, including headers, taking whichever row is
-        /// focused.
+        /// Confirms the row double-clicked; a double-click on a header or the empty area does nothing.
         /// </summary>
         private void gridView1_DoubleClick(object sender, EventArgs e)
         {
+            if (!framegrid1.gridview.CalcHitInfo(((MouseEventArgs)e).Location).InRow)
+                return;
             code = framegrid1.gridview.GetFocusedRowCellValue("code").ToString();
             name = framegrid1.gridview.GetFocusedRowCellValue("name").ToString();
             this.DialogResult = System.Windows.Forms.DialogResult.OK;

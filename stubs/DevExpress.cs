@@ -11,6 +11,7 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraEditors
 {
@@ -108,6 +109,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { grid = value; grid.MouseDoubleClick += (s, e) => DoubleClick?.Invoke(this, e); }
         }
 
+        /// <summary>The index of the focused row; int.MinValue, the invalid handle, when none is focused.</summary>
+        public int FocusedRowHandle => grid.CurrentRow?.Index ?? int.MinValue;
+
+        public GridHitInfo CalcHitInfo(Point pt) => new GridHitInfo { InRow = grid.HitTest(pt.X, pt.Y).RowIndex >= 0 };
+
         /// <summary>The value of the field in the focused row; null when no row is focused.</summary>
         public object GetFocusedRowCellValue(string fieldName)
         {
@@ -128,4 +134,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth, EnableAppearanceEvenRow, EnableAppearanceOddRow, ShowGroupedColumns, ShowGroupPanel;
         public ShowFilterPanelMode ShowFilterPanelMode;
     }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public class GridHitInfo { public bool InRow { get; internal set; } }
 }

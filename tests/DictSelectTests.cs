@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -55,11 +56,60 @@ namespace tests
         private static string[] Codes(base_dict_select dialog) =>
             Field<framegrid>(dialog, "framegrid1").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["code"].Value).OrderBy(c => c).ToArray();
 
+        private static void DoubleClick(base_dict_select dialog, int row)
+        {
+            framegrid grid = Field<framegrid>(dialog, "framegrid1");
+            Point at = grid.GetCellDisplayRectangle(1, row, false).Location + new Size(2, 2);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseDoubleClick" })
+                grid.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, at.X, at.Y, 0) });
+        }
+
+        private static void AssertChosen(base_dict_select dialog, string code, string name)
+        {
+            Assert.Equal(new object[] { code, name, DialogResult.OK, true },
+                new object[] { dialog.code, dialog.name, dialog.DialogResult, dialog.IsDisposed });
+        }
+
+        private static void AssertOpen(base_dict_select dialog)
+        {
+            Assert.Equal(new object[] { DialogResult.None, false }, new object[] { dialog.DialogResult, dialog.IsDisposed });
+        }
+
         [Fact]
         public void Lists_the_active_entries_of_its_category_only()
         {
             using (base_dict_select dialog = Open(Category))
                 Assert.Equal(new[] { "1", "2" }, Codes(dialog));
+        }
+
+        [Fact]
+        public void OK_button_returns_the_focused_row_and_does_nothing_without_one()
+        {
+            using (base_dict_select dialog = Open(Category))
+            {
+                framegrid grid = Field<framegrid>(dialog, "framegrid1");
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                Field<ToolStripButton>(dialog, "toolStripButton1").PerformClick();
+                AssertChosen(dialog, "2", "女");
+            }
+            using (base_dict_select dialog = Open("test_empty"))
+            {
+                Field<ToolStripButton>(dialog, "toolStripButton1").PerformClick();
+                AssertOpen(dialog);
+            }
+        }
+
+        [Fact]
+        public void Double_click_returns_the_row_clicked_and_does_nothing_on_a_header()
+        {
+            using (base_dict_select dialog = Open(Category))
+            {
+                DoubleClick(dialog, -1);
+                AssertOpen(dialog);
+                DoubleClick(dialog, 1);
+                AssertChosen(dialog, "2", "女");
+            }
         }
     }
 }
