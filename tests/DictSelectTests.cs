@@ -25,10 +25,10 @@ namespace tests
             Insert(Other, "01", "汉族", "0");
         }
 
-        public void Dispose() => Sql("DELETE FROM sys_dict WHERE typecode IN (@typecode, @code)", Category, Other);
+        public void Dispose() => Sql("DELETE FROM sys_dict WHERE typecode IN (@p0, @p1)", Category, Other);
 
         private static void Insert(string typecode, string code, string name, string stopuse) =>
-            Sql("INSERT INTO sys_dict (typecode, code, name, stopuse) VALUES (@typecode, @code, @name, @stopuse)", typecode, code, name, stopuse);
+            Sql("INSERT INTO sys_dict (typecode, code, name, stopuse) VALUES (@p0, @p1, @p2, @p3)", typecode, code, name, stopuse);
 
         private static void Sql(string sql, params string[] values)
         {
@@ -36,9 +36,8 @@ namespace tests
             {
                 conn.Open();
                 MySqlCommand cmd = new MySqlCommand(sql, conn);
-                string[] names = { "@typecode", "@code", "@name", "@stopuse" };
                 for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue(names[i], values[i]);
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 cmd.ExecuteNonQuery();
             }
         }
