@@ -50,6 +50,15 @@ namespace DevExpress.XtraGrid
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         }
 
+        /// <summary>A press on a row's indicator focuses that row, as on a cell.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader)
+                CurrentCell = Rows[hit.RowIndex].Cells[0];
+        }
+
         protected override void OnDataSourceChanged(EventArgs e)
         {
             Columns.Clear();

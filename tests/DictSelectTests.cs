@@ -55,10 +55,10 @@ namespace tests
         private static string[] Codes(base_dict_select dialog) =>
             Field<framegrid>(dialog, "framegrid1").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["code"].Value).OrderBy(c => c).ToArray();
 
-        private static void DoubleClick(base_dict_select dialog, int row)
+        private static void DoubleClick(base_dict_select dialog, int column, int row)
         {
             framegrid grid = Field<framegrid>(dialog, "framegrid1");
-            Point at = grid.GetCellDisplayRectangle(1, row, false).Location + new Size(2, 2);
+            Point at = grid.GetCellDisplayRectangle(column, row, false).Location + new Size(2, 2);
             foreach (string handler in new[] { "OnMouseDown", "OnMouseDoubleClick" })
                 grid.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, at.X, at.Y, 0) });
@@ -104,9 +104,14 @@ namespace tests
         {
             using (base_dict_select dialog = Open(Category))
             {
-                DoubleClick(dialog, -1);
+                DoubleClick(dialog, 1, -1);
                 AssertOpen(dialog);
-                DoubleClick(dialog, 1);
+                DoubleClick(dialog, 1, 1);
+                AssertChosen(dialog, "2", "女");
+            }
+            using (base_dict_select dialog = Open(Category))
+            {
+                DoubleClick(dialog, -1, 1);
                 AssertChosen(dialog, "2", "女");
             }
         }
