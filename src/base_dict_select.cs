@@ -40,7 +40,7 @@ namespace TelreTor
             InitializeComponent();
         }
 
-        private void mm_base_supplier_select_Load(object sender, EventArgs e)
+        private void base_dict_select_Load(object sender, EventArgs e)
         {
             // Runs on Load, so typecode must be assigned before the form is shown; afterwards it
             // has no effect.
@@ -330,7 +330,7 @@ namespace TelreTor
             this.Text = "字典选择";
             this.U_ibcheckauth = false;
             this.wincct = curContext1;
-            this.Load += new System.EventHandler(this.mm_base_supplier_select_Load);
+            this.Load += new System.EventHandler(this.base_dict_select_Load);
             this.framesplitcon1.Panel1.ResumeLayout(false);
             this.framesplitcon1.Panel1.PerformLayout();
             this.framesplitcon1.Panel2.ResumeLayout(false);
